@@ -1,0 +1,20 @@
+using System.Xml.Serialization;
+
+
+namespace MIVIVIK.Datenquellen.Model
+{
+    public class Abfrage
+    {
+        [XmlAttribute("Name")]
+        public string Name;
+
+        [XmlText]
+        public string QueryString;
+
+        public string GetQueryString(Filter filter)
+        {
+            var tripleDes = new TripleDes();
+            return filter.FilterAnwenden(tripleDes.Decrypt(QueryString));
+        }
+    }
+}
