@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 
 using MIVIVIK.Datenquellen.Model;
 
@@ -13,6 +15,7 @@ namespace MIVIVIK.Datenquellen.Controller
         public CsvDatenquelleIO(Datenquelle odbc)
         {
             _odbc = odbc;
+            Name = odbc.Name;
         }
 
         public string Name { get; set; }
@@ -23,17 +26,17 @@ namespace MIVIVIK.Datenquellen.Controller
 
         public void Connect()
         {
-            throw new NotSupportedException();
         }
 
         public List<string> Execute(string queryString)
         {
-            throw new NotSupportedException();
+            return File.ReadAllLines(Path.Combine(_odbc.Verzeichnis, queryString))
+                       .Select(zeile => String.Join(";", zeile.Split(';').Select(feld => feld.Trim())))
+                       .ToList();
         }
 
         public void Close()
         {
-            throw new NotSupportedException();
         }
     }
 }

@@ -1,0 +1,29 @@
+using System.IO;
+using Xunit;
+
+namespace MIVIVIK.Datenquellen.Tests
+{
+    public class CsvTests
+    {
+        [Fact]
+        public void CsvAufgabeLiestZeilenDerDatei()
+        {
+            var aufgabe = ModelTests.Registrieren("Konten aus CSV");
+            aufgabe.Datenquelle.Connect();
+
+            var zeilen = aufgabe.Datenquelle.Execute(aufgabe.QueryString);
+            aufgabe.Datenquelle.Close();
+
+            Assert.Equal("Kontendateien", aufgabe.Datenquelle.Name);
+            Assert.Equal(new[] { "1000;Kasse;1250.50", "1200;Bank;48000.00", "4400;Erlöse;-73500.25" }, zeilen);
+        }
+
+        [Fact]
+        public void FehlendeDateiErreichtDenAufrufer()
+        {
+            var aufgabe = ModelTests.Registrieren("Konten aus CSV");
+
+            Assert.Throws<FileNotFoundException>(() => aufgabe.Datenquelle.Execute("konten_999.csv"));
+        }
+    }
+}
