@@ -64,6 +64,7 @@ namespace MIVIVIK.Datenquellen.Controller
                 switch (Odbc.Treiber)
                 {
                     case Treibertyp.Odbc:
+                    case Treibertyp.Odbc64:
                         return String.Format("Dsn={0};Uid={1};Pwd={2};",
                                              Odbc.Name, BenutzerDecrypt, PasswortDecrypt);
 
