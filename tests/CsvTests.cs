@@ -8,14 +8,8 @@ namespace MIVIVIK.Datenquellen.Tests
         [Fact]
         public void CsvAufgabeLiestZeilenDerDatei()
         {
-            var aufgabe = ModelTests.Registrieren("Konten aus CSV");
-            aufgabe.Datenquelle.Connect();
-
-            var zeilen = aufgabe.Datenquelle.Execute(aufgabe.QueryString);
-            aufgabe.Datenquelle.Close();
-
-            Assert.Equal("Kontendateien", aufgabe.Datenquelle.Name);
-            Assert.Equal(new[] { "1000;Kasse;1250.50", "1200;Bank;48000.00", "4400;Erlöse;-73500.25" }, zeilen);
+            Assert.Equal(new[] { "1000;Kasse;1250.50", "1200;Bank;48000.00", "4400;Erlöse;-73500.25" },
+                         ModelTests.Ausfuehren("Konten aus CSV"));
         }
 
         [Fact]

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Data.Odbc;
 using Xunit;
 
@@ -7,34 +6,25 @@ namespace MIVIVIK.Datenquellen.Tests
     // Braucht die Datenbank, die stubs/datenbank-einrichten.sh einrichtet.
     public class DatenbankTests
     {
-        private static List<string> Ausfuehren(string aufgabenName)
-        {
-            var aufgabe = ModelTests.Registrieren(aufgabenName);
-            aufgabe.Datenquelle.Connect();
-            var zeilen = aufgabe.Datenquelle.Execute(aufgabe.QueryString);
-            aufgabe.Datenquelle.Close();
-            return zeilen;
-        }
-
         [Fact]
         public void OdbcUndOdbc64LiefernZeilenUndNullAlsLeeresFeld()
         {
             Assert.Equal(new[] { "1000;Kasse;1250.50;Hauptkasse", "1200;Bank;48000.00;", "4400;Erlöse;-73500.25;Umsatz 19 %" },
-                         Ausfuehren("Konten über ODBC"));
+                         ModelTests.Ausfuehren("Konten über ODBC"));
             Assert.Equal(new[] { "1000;Kasse;1250.50;Hauptkasse", "1200;Bank;48000.00;" },
-                         Ausfuehren("Sollkonten über ODBC 64"));
+                         ModelTests.Ausfuehren("Sollkonten über ODBC 64"));
         }
 
         [Fact]
         public void SqlServerVerbindetUeberTreiberzeichenfolge()
         {
-            Assert.Equal(new[] { "1000;Kasse Filiale;310.00;" }, Ausfuehren("Filialkasse über SQL Server"));
+            Assert.Equal(new[] { "1000;Kasse Filiale;310.00;" }, ModelTests.Ausfuehren("Filialkasse über SQL Server"));
         }
 
         [Fact]
         public void SybaseLiefertZeilenUeberDenProvider()
         {
-            Assert.Equal(new[] { "4400;Erlöse;-73500.25;Umsatz 19 %" }, Ausfuehren("Erlöse über SQL Anywhere"));
+            Assert.Equal(new[] { "4400;Erlöse;-73500.25;Umsatz 19 %" }, ModelTests.Ausfuehren("Erlöse über SQL Anywhere"));
         }
 
         [Fact]

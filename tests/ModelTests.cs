@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
@@ -23,12 +24,23 @@ namespace MIVIVIK.Datenquellen.Tests
             return aufgabe;
         }
 
+        // Führt die Aufgabe aus: Connect, Execute mit ihrer Abfrage, Close.
+        internal static List<string> Ausfuehren(string aufgabenName)
+        {
+            var aufgabe = Registrieren(aufgabenName);
+            aufgabe.Datenquelle.Connect();
+            var zeilen = aufgabe.Datenquelle.Execute(aufgabe.QueryString);
+            aufgabe.Datenquelle.Close();
+            return zeilen;
+        }
+
         [Fact]
         public void RegistrierteAufgabeHatQuelleRegelUndEntschluesselteGefilterteAbfrage()
         {
             var aufgabe = Registrieren("Konten aus CSV");
 
             Assert.IsType<CsvDatenquelleIO>(aufgabe.Datenquelle);
+            Assert.Equal("Kontendateien", aufgabe.Datenquelle.Name);
             Assert.Equal("Mandant100", aufgabe.Regel.Name);
             Assert.Equal("konten_100.csv", aufgabe.QueryString);
         }
