@@ -24,12 +24,19 @@ namespace MIVIVIK.Datenquellen.Beispiel
                 try
                 {
                     aufgabe.DatenbezugRegistrieren(datenbezug);
-                    aufgabe.Datenquelle.Connect();
-                    foreach (var zeile in aufgabe.Datenquelle.Execute(aufgabe.QueryString))
+                    try
                     {
-                        Console.WriteLine("  " + aufgabe.Regel.Formatieren(zeile));
+                        aufgabe.Datenquelle.Connect();
+                        foreach (var zeile in aufgabe.Datenquelle.Execute(aufgabe.QueryString))
+                        {
+                            Console.WriteLine("  " + aufgabe.Regel.Formatieren(zeile));
+                        }
                     }
-                    aufgabe.Datenquelle.Close();
+                    finally
+                    {
+                        // Auch wenn Connect oder Execute scheitert, bleibt keine Verbindung offen.
+                        aufgabe.Datenquelle.Close();
+                    }
                 }
                 catch (Exception fehler)
                 {
