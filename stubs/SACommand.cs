@@ -1,9 +1,10 @@
 // Stand-in für SACommand des SQL-Anywhere-Providers: führt die Abfrage über ODBC aus.
+using System;
 using System.Data.Odbc;
 
 namespace iAnywhere.Data.SQLAnywhere
 {
-    public class SACommand
+    public class SACommand : IDisposable
     {
         private readonly OdbcCommand _befehl;
 
@@ -15,6 +16,11 @@ namespace iAnywhere.Data.SQLAnywhere
         public SADataReader ExecuteReader()
         {
             return new SADataReader(_befehl.ExecuteReader());
+        }
+
+        public void Dispose()
+        {
+            _befehl.Dispose();
         }
     }
 }

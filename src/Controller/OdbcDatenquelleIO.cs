@@ -24,11 +24,13 @@ namespace MIVIVIK.Datenquellen.Controller
 
         public List<string> Execute(string queryString)
         {
-            OdbcCommand command = new OdbcCommand(queryString, _verbindung){CommandTimeout = 120};
-            OdbcDataReader dataReader = command.ExecuteReader();
-            List<string> result = GetResult(dataReader);
-            dataReader.Close();
-            return result;
+            using (OdbcCommand command = new OdbcCommand(queryString, _verbindung){CommandTimeout = 120})
+            using (OdbcDataReader dataReader = command.ExecuteReader())
+            {
+                List<string> result = GetResult(dataReader);
+                dataReader.Close();
+                return result;
+            }
         }
 
         public void Close()

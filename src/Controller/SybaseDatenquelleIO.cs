@@ -24,11 +24,13 @@ namespace MIVIVIK.Datenquellen.Controller
 
         public List<string> Execute(string queryString)
         {
-            var command = new SACommand(queryString, _verbindung);
-            SADataReader dataReader = command.ExecuteReader();
-            var result = GetResult(dataReader);
-            dataReader.Close();
-            return result;
+            using (var command = new SACommand(queryString, _verbindung))
+            using (SADataReader dataReader = command.ExecuteReader())
+            {
+                var result = GetResult(dataReader);
+                dataReader.Close();
+                return result;
+            }
         }
 
         public void Close()
