@@ -43,7 +43,7 @@ namespace MIVIVIK.Datenquellen.Controller
 
             while (reader.Read())
             {
-                var sb = new StringBuilder((reader.GetString(0)).Trim());
+                var sb = new StringBuilder(reader.IsDBNull(0) ? "" : reader.GetString(0).Trim());
                 for (int i = 1; i < reader.FieldCount; i++)
                 {
                     sb.Append(";");

@@ -10,7 +10,7 @@ namespace MIVIVIK.Datenquellen.Model
 
         public int Digits;
         public string Format = "{0}";
-        public Filter Filter;
+        public Filter Filter = new Filter();
 
         public string Formatieren(string text)
         {
