@@ -88,8 +88,7 @@ namespace MIVIVIK.Datenquellen.Controller
         {
             get
             {
-                var tripleDes = new TripleDes();
-                return tripleDes.Decrypt(Odbc.Benutzer);
+                return new TripleDes().Decrypt(Odbc.Benutzer);
             }
         }
 
@@ -97,8 +96,7 @@ namespace MIVIVIK.Datenquellen.Controller
         {
             get
             {
-                var tripleDes = new TripleDes();
-                return tripleDes.Decrypt(Odbc.Passwort);
+                return new TripleDes().Decrypt(Odbc.Passwort);
             }
         }
 

@@ -13,8 +13,7 @@ namespace MIVIVIK.Datenquellen.Model
 
         public string GetQueryString(Filter filter)
         {
-            var tripleDes = new TripleDes();
-            return filter.FilterAnwenden(tripleDes.Decrypt(QueryString));
+            return filter.FilterAnwenden(new TripleDes().Decrypt(QueryString));
         }
     }
 }
